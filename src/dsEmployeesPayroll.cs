@@ -479,9 +479,7 @@ namespace JalteVia
 				base.OnRowChanged(e);
 				if ((this.tblEmployeesRowChangedEvent != null))
 				{
-					if (this.tblEmployeesRowChangedEvent != null) {
-						this.tblEmployeesRowChangedEvent(this, new tblEmployeesRowChangeEvent(((tblEmployeesRow) (e.Row)), e.Action));
-					}
+					this.tblEmployeesRowChangedEvent(this, new tblEmployeesRowChangeEvent(((tblEmployeesRow) (e.Row)), e.Action));
 				}
 			}
 			
@@ -490,9 +488,7 @@ namespace JalteVia
 				base.OnRowChanging(e);
 				if ((this.tblEmployeesRowChangingEvent != null))
 				{
-					if (this.tblEmployeesRowChangingEvent != null) {
-						this.tblEmployeesRowChangingEvent(this, new tblEmployeesRowChangeEvent(((tblEmployeesRow) (e.Row)), e.Action));
-					}
+					this.tblEmployeesRowChangingEvent(this, new tblEmployeesRowChangeEvent(((tblEmployeesRow) (e.Row)), e.Action));
 				}
 			}
 			
@@ -501,9 +497,7 @@ namespace JalteVia
 				base.OnRowDeleted(e);
 				if ((this.tblEmployeesRowDeletedEvent != null))
 				{
-					if (this.tblEmployeesRowDeletedEvent != null) {
-						this.tblEmployeesRowDeletedEvent(this, new tblEmployeesRowChangeEvent(((tblEmployeesRow) (e.Row)), e.Action));
-					}
+					this.tblEmployeesRowDeletedEvent(this, new tblEmployeesRowChangeEvent(((tblEmployeesRow) (e.Row)), e.Action));
 				}
 			}
 			
@@ -512,9 +506,7 @@ namespace JalteVia
 				base.OnRowDeleting(e);
 				if ((this.tblEmployeesRowDeletingEvent != null))
 				{
-					if (this.tblEmployeesRowDeletingEvent != null) {
-						this.tblEmployeesRowDeletingEvent(this, new tblEmployeesRowChangeEvent(((tblEmployeesRow) (e.Row)), e.Action));
-					}
+					this.tblEmployeesRowDeletingEvent(this, new tblEmployeesRowChangeEvent(((tblEmployeesRow) (e.Row)), e.Action));
 				}
 			}
 			
@@ -894,9 +886,7 @@ namespace JalteVia
 				base.OnRowChanged(e);
 				if ((this.tblPayrollRowChangedEvent != null))
 				{
-					if (this.tblPayrollRowChangedEvent != null) {
-						this.tblPayrollRowChangedEvent(this, new tblPayrollRowChangeEvent(((tblPayrollRow) (e.Row)), e.Action));
-					}
+					this.tblPayrollRowChangedEvent(this, new tblPayrollRowChangeEvent(((tblPayrollRow) (e.Row)), e.Action));
 				}
 			}
 			
@@ -905,9 +895,7 @@ namespace JalteVia
 				base.OnRowChanging(e);
 				if ((this.tblPayrollRowChangingEvent != null))
 				{
-					if (this.tblPayrollRowChangingEvent != null) {
-						this.tblPayrollRowChangingEvent(this, new tblPayrollRowChangeEvent(((tblPayrollRow) (e.Row)), e.Action));
-					}
+					this.tblPayrollRowChangingEvent(this, new tblPayrollRowChangeEvent(((tblPayrollRow) (e.Row)), e.Action));
 				}
 			}
 			
@@ -916,9 +904,7 @@ namespace JalteVia
 				base.OnRowDeleted(e);
 				if ((this.tblPayrollRowDeletedEvent != null))
 				{
-					if (this.tblPayrollRowDeletedEvent != null) {
-						this.tblPayrollRowDeletedEvent(this, new tblPayrollRowChangeEvent(((tblPayrollRow) (e.Row)), e.Action));
-					}
+					this.tblPayrollRowDeletedEvent(this, new tblPayrollRowChangeEvent(((tblPayrollRow) (e.Row)), e.Action));
 				}
 			}
 			
@@ -927,9 +913,7 @@ namespace JalteVia
 				base.OnRowDeleting(e);
 				if ((this.tblPayrollRowDeletingEvent != null))
 				{
-					if (this.tblPayrollRowDeletingEvent != null) {
-						this.tblPayrollRowDeletingEvent(this, new tblPayrollRowChangeEvent(((tblPayrollRow) (e.Row)), e.Action));
-					}
+					this.tblPayrollRowDeletingEvent(this, new tblPayrollRowChangeEvent(((tblPayrollRow) (e.Row)), e.Action));
 				}
 			}
 			
