@@ -37,9 +37,9 @@ namespace JalteVia
 		public dsEmployeesPayroll()
 		{
 			InitClass();
-			CollectionChangeEventHandler schemaChangedHandler1 = new CollectionChangeEventHandler(SchemaChanged);
-			this.Tables.CollectionChanged += schemaChangedHandler1;
-			this.Relations.CollectionChanged += schemaChangedHandler1;
+			CollectionChangeEventHandler schemaChangedHandler = new CollectionChangeEventHandler(SchemaChanged);
+			this.Tables.CollectionChanged += schemaChangedHandler;
+			this.Relations.CollectionChanged += schemaChangedHandler;
 		}
 
 		protected dsEmployeesPayroll(SerializationInfo info, StreamingContext context)
@@ -89,9 +89,9 @@ namespace JalteVia
 				GetSerializationData(info, context);
 				// The handler is hooked only after construction, so adding tables while the set is
 				// built never fires SchemaChanged.
-				CollectionChangeEventHandler schemaChangedHandler1 = new CollectionChangeEventHandler(SchemaChanged);
-				this.Tables.CollectionChanged += schemaChangedHandler1;
-				this.Relations.CollectionChanged += schemaChangedHandler1;
+				CollectionChangeEventHandler schemaChangedHandler = new CollectionChangeEventHandler(SchemaChanged);
+				this.Tables.CollectionChanged += schemaChangedHandler;
+				this.Relations.CollectionChanged += schemaChangedHandler;
 		}
 		
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
